@@ -1,0 +1,36 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Runtime.Remoting.Channels;
+using System.Threading;
+using System.Diagnostics;
+
+
+namespace Polenter.DesktopReminder.Common
+{
+    public static class OneInstanceChecker
+    {
+        public const int RestoreWindow = 45000;
+
+        [DllImport("user32.dll", EntryPoint = "SendMessage")]
+        public static extern int SendMessage(int hWnd, uint Msg, long wParam, long lParam);
+
+        private static Mutex instanceMutex;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static System.Diagnostics.Process GetOtherInstance()
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool Initialize(string mutexName)
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void Release()
+        {
+        }
+    }
+}

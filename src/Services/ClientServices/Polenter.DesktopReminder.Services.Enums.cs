@@ -1,0 +1,17 @@
+namespace Polenter.DesktopReminder.Services
+{
+   public enum SoundPolicy
+   {
+      SingleSound,
+      AlarmSound,
+      BeQuiet
+   }
+
+   public enum TaskViewState
+   {
+      Standard,
+      Daily,
+      Weekly,
+      Monthly
+   }
+}

@@ -1,0 +1,10 @@
+namespace Org.Mentalis.Multimedia
+{
+	public enum StatusInfo
+	{
+		Playing,
+		Paused,
+		Stopped,
+		Unknown
+	}
+}

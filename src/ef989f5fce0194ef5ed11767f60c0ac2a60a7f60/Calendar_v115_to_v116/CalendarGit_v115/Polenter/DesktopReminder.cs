@@ -1,0 +1,19 @@
+using System;
+
+namespace Polenter.DesktopReminder
+{
+	public interface IContextMenuController
+	{
+		void AddTaskClick();
+
+		void AddShortTermTaskClick();
+
+		void ModifyTaskClick();
+
+		void MarkAsDoneClick();
+
+		void RemoveTaskClick();
+
+		event EventHandler UpdateUIRequired;
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Polenter.DesktopReminder.Common
+{
+	public interface ITimeBroadcast
+	{
+		void BroadcastTime(DateTime dateTime);
+	}
+}

@@ -1,0 +1,7 @@
+namespace Polenter.DesktopReminder.Design
+{
+	public interface IUIUpdateable
+	{
+		void UpdateModelFromUI();
+	}
+}
