@@ -25,7 +25,7 @@ namespace Audio
       this.m_SnoozedTasks = new Dictionary<Task, DateTime>();
     }
 
-    public void AddTask(Task task)
+    public void UpdateTask(Task task)
     {
       if (this.IsAlarmDisabled(task))
         return;

@@ -35,6 +35,12 @@ namespace Polenter.DesktopReminder.Design.MainForm.Edit
         public void InitializeMode(TimeSpanControlMode mode)
         {
             _mode = mode;
+            cmbUnit.Items.Clear();
+            if (mode == TimeSpanControlMode.Time)
+                cmbUnit.Items.AddRange(new object[] { TimeUnit.Minute, TimeUnit.Hour });
+            else
+                cmbUnit.Items.AddRange(new object[] { TimeUnit.Day, TimeUnit.Week, TimeUnit.Month });
+            cmbUnit.SelectedIndex = 0;
         }
 
         /// <summary>
@@ -52,23 +58,27 @@ namespace Polenter.DesktopReminder.Design.MainForm.Edit
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetTimeOptions(TimeOptions  value)
         {
+            cmbValue.Text = value.Value.ToString();
+            cmbUnit.SelectedItem = value.Unit;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private TimeOptions GetTimeOptions()
         {
-            return null;
+            return new TimeOptions { Value = GetValueFromControl(), Unit = (TimeUnit)cmbUnit.SelectedItem };
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private int GetValueFromControl()
         {
-            return 0;
+            int value;
+            return int.TryParse(cmbValue.Text, out value) ? value : 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void cmbValue_KeyPress(object sender, KeyPressEventArgs e)
         {
+            e.Handled = !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -84,6 +94,25 @@ namespace Polenter.DesktopReminder.Design.MainForm.Edit
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
+            cmbValue = new ComboBox();
+            cmbUnit = new ComboBox();
+            SuspendLayout();
+            cmbValue.Items.AddRange(new object[] { 1, 2, 5, 10, 15, 30 });
+            cmbValue.Location = new Point(0, 0);
+            cmbValue.Name = "cmbValue";
+            cmbValue.Size = new Size(50, 21);
+            cmbValue.TabIndex = 0;
+            cmbValue.KeyPress += cmbValue_KeyPress;
+            cmbUnit.DropDownStyle = ComboBoxStyle.DropDownList;
+            cmbUnit.Location = new Point(56, 0);
+            cmbUnit.Name = "cmbUnit";
+            cmbUnit.Size = new Size(80, 21);
+            cmbUnit.TabIndex = 1;
+            Controls.Add(cmbValue);
+            Controls.Add(cmbUnit);
+            Name = "TimeSpanControl";
+            Size = new Size(136, 21);
+            ResumeLayout(false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

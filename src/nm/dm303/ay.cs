@@ -1,11 +1,15 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Globalization;
 using System.Runtime.CompilerServices;
+using System.Threading;
 using System.Windows.Forms;
 using Licensing;
 using Polenter.DesktopReminder;
 using Polenter.DesktopReminder.Common;
+using Polenter.DesktopReminder.Properties;
+using Polenter.DesktopReminder.Services;
 
 namespace Launcher
 {
@@ -65,10 +69,21 @@ namespace Launcher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void InitializeCulture()
         {
+            if (!string.IsNullOrEmpty(Settings.Default.Culture))
+                Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo(Settings.Default.Culture);
         }
 
+        /// <summary>
+        /// True only when another instance runs; that one is asked to show its window.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static bool IsStartBlocked() => true;
+        private static bool IsStartBlocked()
+        {
+            if (OneInstanceChecker.Initialize("Polenter.DesktopCalendar"))
+                return false;
+            AttachProcess(OneInstanceChecker.GetOtherInstance());
+            return true;
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void PrepareStart()
@@ -78,11 +93,15 @@ namespace Launcher
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void AttachProcess(Process process)
         {
+            if (process != null && process.MainWindowHandle != IntPtr.Zero)
+                OneInstanceChecker.SendMessage((int)process.MainWindowHandle, OneInstanceChecker.RestoreWindow, 0, 0);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void InitializeApp(string[] args)
         {
+            SilentStarter.IsSilentMode = Array.IndexOf(args, "/silent") >= 0;
+            World.Services = new ServiceDictionary();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -47,16 +47,16 @@ namespace Polenter.DesktopReminder.Design.MainForm.Edit
             // cancel_Button
             // 
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ShortTermTaskEditForm));
-            this.cancel_Button.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.cancel_Button.Image = null;
-            this.cancel_Button.Location = new System.Drawing.Point(138, 240);
+            this.cancelButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.cancelButton.Image = null;
+            this.cancelButton.Location = new System.Drawing.Point(138, 240);
             // 
             // ok_Button
             // 
-            this.ok_Button.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            resources.ApplyResources(this.ok_Button, "ok_Button");
-            this.ok_Button.Image = null;
-            this.ok_Button.Location = new System.Drawing.Point(19, 240);
+            this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            resources.ApplyResources(this.okButton, "ok_Button");
+            this.okButton.Image = null;
+            this.okButton.Location = new System.Drawing.Point(19, 240);
             // 
             // label1
             // 

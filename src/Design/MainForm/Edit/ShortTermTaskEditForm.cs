@@ -3,10 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Polenter.DesktopReminder.Data.Logic;
-using Polenter.DesktopReminder.Design.MainForm.Edit.ReminerDialog;
 using Polenter.DesktopReminder.Design.Options;
 using Polenter.DesktopReminder.Library;
-using Polenter.DesktopReminder.Design.StartScreen;
 
 namespace Polenter.DesktopReminder.Design.MainForm.Edit
 {
@@ -29,6 +27,7 @@ namespace Polenter.DesktopReminder.Design.MainForm.Edit
         {
             InitializeComponent();
             _task = task;
+            enableControlsManager = new EnableControlsManager(okButton, description_TextBox);
             Icon = FormIcons.NewTask;
 
             using (new WaitCursorChanger(this))
@@ -38,6 +37,7 @@ namespace Polenter.DesktopReminder.Design.MainForm.Edit
 
                 // erstellten Tag vorbelegen
                 createDayTimeControl.Value = DateTime.Today.Add(DateTimeManager.DateTimeNow.TimeOfDay);
+                ShowTask();
             }
         }
 
@@ -75,7 +75,7 @@ namespace Polenter.DesktopReminder.Design.MainForm.Edit
             if (_task.State == TaskState.Existing && _task.IsNew)
             {
                 Text = Localization.Design_MainForm_Edit_ShortTermTaskEditForm_CopyTitle;
-                ok_Button.Text = Localization.Design_MainForm_Edit_ShortTermTaskEditForm_copyButton_Text;
+                okButton.Text = Localization.Design_MainForm_Edit_ShortTermTaskEditForm_copyButton_Text;
                 ShowIcon = false;
             }
             else
@@ -84,14 +84,14 @@ namespace Polenter.DesktopReminder.Design.MainForm.Edit
                 if (_task.State == TaskState.New)
                 {
                     Text = Localization.Design_MainForm_Edit_ShortTermTaskEditForm_submitButton_Text;
-                    ok_Button.Text = Localization.Design_MainForm_Edit_ShortTermTaskEditForm_submitButton_Text;
+                    okButton.Text = Localization.Design_MainForm_Edit_ShortTermTaskEditForm_submitButton_Text;
                     ShowIcon = false;
                 }
                 // bestehender Task
                 else
                 {
                     Text = Localization.Design_MainForm_Edit_ShortTermTaskEditForm_editTitle;
-                    ok_Button.Text = Localization.Common_UI_okButton_Text;
+                    okButton.Text = Localization.Common_UI_okButton_Text;
                 }
             }
         } 
@@ -131,6 +131,7 @@ namespace Polenter.DesktopReminder.Design.MainForm.Edit
 
         private void TimerControlTimeSelected(object sender, EventArgs e)
         {
+            createDayTimeControl.Value = DateTimeManager.DateTimeNow + timerLabelControl.SelectedTime;
             reminder_checkbox.Checked = true;
         } 
         #endregion

@@ -665,6 +665,11 @@ namespace Licensing
         internal class ActivateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
             private object[] results;
 
+            internal ActivateCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
+                    base(exception, cancelled, userState) {
+                this.results = results;
+            }
+
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [System.Runtime.CompilerServices.SpecialName]
             public byte[] ActivateResult() {

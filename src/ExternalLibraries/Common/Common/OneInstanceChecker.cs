@@ -19,18 +19,35 @@ namespace Polenter.DesktopReminder.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static System.Diagnostics.Process GetOtherInstance()
         {
+            Process current = Process.GetCurrentProcess();
+            foreach (Process process in Process.GetProcessesByName(current.ProcessName))
+            {
+                if (process.Id != current.Id)
+                    return process;
+            }
             return null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool Initialize(string mutexName)
         {
-            return true;
+            bool createdNew;
+            Mutex mutex = new Mutex(true, mutexName, out createdNew);
+            if (createdNew)
+                instanceMutex = mutex;
+            else
+                mutex.Close();
+            return createdNew;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Release()
         {
+            if (instanceMutex == null)
+                return;
+            instanceMutex.ReleaseMutex();
+            instanceMutex.Close();
+            instanceMutex = null;
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Polenter.DesktopReminder.Contracts;
 using Polenter.DesktopReminder.Data;
+using Polenter.DesktopReminder.Data.Logic;
 
 namespace Audio
 {
@@ -34,6 +35,7 @@ namespace Audio
 
         private void CalendarControl_DayContentRequested(object sender, EventArgs e)
         {
+            RefreshTaskList();
         }
 
         void CalendarDayContentActiveContentChanged(object sender, EventArgs e)
@@ -46,22 +48,33 @@ namespace Audio
 
         public string Filter
         {
-            get { return ""; }
+            get { return m_filter; }
             set
             {
+                LoadTasks(value);
             }
         }
 
         public void AddTaskItem(Task task)
         {
+            int sequence = 0;
+            foreach (Task t in m_Tasks)
+                sequence = Math.Max(sequence, t.Sequence + 1);
+            task.Sequence = sequence;
+            task.State = TaskState.Existing;
+            m_Tasks.Add(task);
+            StoreTasks();
         }
 
         public void UpdateTaskItem(Task task)
         {
+            StoreTasks();
         }
 
         public void DeleteTaskItem(Task task)
         {
+            m_Tasks.Remove(task);
+            StoreTasks();
         }
 
         public void LoadTasks(string filter)
@@ -86,15 +99,26 @@ namespace Audio
 
         public void RefreshTaskList()
         {
+            List<Task> visibleTasks = new List<Task>();
+            foreach (Task task in m_Tasks)
+            {
+                if (IsTaskVisible(task))
+                    visibleTasks.Add(task);
+            }
+            SortTasks(visibleTasks);
+            m_Components.GetBrowser().ShowTasks(visibleTasks);
         }
 
         static int SortTaskBySequence(Task t1, Task t2)
         {
-            return 0;
+            return t1.Sequence.CompareTo(t2.Sequence);
         }
 
         public void ReorderTasks(IEnumerable<Task> tasks, int index)
         {
+            foreach (Task task in tasks)
+                task.Sequence = index++;
+            StoreTasks();
         }
 
         public TaskCollection Tasks
@@ -104,11 +128,18 @@ namespace Audio
 
         private void SortTasks(IList<Task> tasks)
         {
+            List<Task> sorted = new List<Task>(tasks);
+            sorted.Sort(SortTaskBySequence);
+            for (int i = 0; i < sorted.Count; i++)
+                tasks[i] = sorted[i];
         }
 
         private bool IsTaskVisible(Task task)
         {
-            return true;
+            bool matchesFilter = m_filter == ""
+                || task.Description.IndexOf(m_filter, StringComparison.CurrentCultureIgnoreCase) >= 0
+                || task.Category.IndexOf(m_filter, StringComparison.CurrentCultureIgnoreCase) >= 0;
+            return matchesFilter && IsTaskInCalendarSelection(task);
         }
     }
 }

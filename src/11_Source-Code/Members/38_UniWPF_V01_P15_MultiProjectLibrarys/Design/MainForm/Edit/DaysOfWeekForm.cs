@@ -127,6 +127,7 @@
             this.InitializeComponent();
 
             this.Text = Language.DaysOfTheWeek;
+            this.SetWrapperToCheckedListBox(taskDayOfWeek);
             this.SetLabelToNextDay();
         }
 
@@ -149,13 +150,22 @@
         {
             get
             {
-                return taskDayOfWeek;
+                return GetTaskDayOfWeek();
             }
         }
 
         private DaysOfWeek GetTaskDayOfWeek()
         {
-            return taskDayOfWeek;
+            return new DaysOfWeek
+                       {
+                           Monday = IsDayChecked((int) DayOfWeek.Monday),
+                           Tuesday = IsDayChecked((int) DayOfWeek.Tuesday),
+                           Wednesday = IsDayChecked((int) DayOfWeek.Wednesday),
+                           Thursday = IsDayChecked((int) DayOfWeek.Thursday),
+                           Friday = IsDayChecked((int) DayOfWeek.Friday),
+                           Saturday = IsDayChecked((int) DayOfWeek.Saturday),
+                           Sunday = IsDayChecked((int) DayOfWeek.Sunday)
+                       };
         }
 
         /// <summary>

@@ -8,7 +8,6 @@ namespace Polenter.DesktopReminder.Design.Options
     using DesktopReminder;
     using DesktopReminder.Configuration;
     using Polenter.DesktopReminder.Services;
-    using Polenter.DesktopReminder.Services.Language;
     using DesktopReminder.Services.AutoStart;
 
     public class OptionsForm : TwoButtonsForm
@@ -129,6 +128,14 @@ namespace Polenter.DesktopReminder.Design.Options
             this.Controls.Add(this.groupBox4);
             this.Name = "OptionsForm";
             this.Load += new EventHandler(this.OptionsForm_Load);
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(OptionsForm));
+            foreach (Control control in new Control[] { this.groupBox1, this.groupBox2, this.groupBox3, this.groupBox4, this.okButton, this.cancelButton })
+            {
+                resources.ApplyResources(control, control.Name);
+                foreach (Control child in control.Controls)
+                    resources.ApplyResources(child, child.Name);
+            }
+            resources.ApplyResources(this, "$this");
             this.groupBox1.ResumeLayout(false);
             this.groupBox2.ResumeLayout(false);
             this.groupBox3.ResumeLayout(false);
@@ -244,7 +251,7 @@ namespace Polenter.DesktopReminder.Design.Options
             appSettings.al11 = this.comboBoxLanguages.SelectedIndex;
             appSettings.open_instance = this.checkBoxOpenControlAtStart.Checked;
             appSettings.CheckForUpdates = this.checkBoxUseProxy.Checked;
-            appSettings.ProxyAddress = this.textBoxProxyAddress.Text;
+            appSettings.ProxyAddress = this.checkBoxUseProxy.Checked ? this.textBoxProxyAddress.Text : "";
             appSettings.akp();
             try
             {

@@ -1,0 +1,14 @@
+namespace Views
+{
+  internal enum DaysOfWeek
+  {
+    None,
+    Monday,
+    Tuesday,
+    Wednesday,
+    Thursday,
+    Friday,
+    Saturday,
+    Sunday,
+  }
+}

@@ -1,0 +1,10 @@
+namespace Scheduling
+{
+    class LicenseItem
+    {
+    }
+
+    class DisplayInfo
+    {
+    }
+}
