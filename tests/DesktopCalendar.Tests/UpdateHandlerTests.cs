@@ -1,0 +1,137 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Polenter.AutoUpdate;
+using Polenter.DesktopReminder.Services;
+using Xunit;
+
+namespace DesktopCalendar.Tests
+{
+    public class UpdateHandlerTests : IDisposable
+    {
+        private readonly IWebProxy previousProxy = WebRequest.DefaultWebProxy;
+        private readonly Form owner = new Form();
+        private readonly int port = FreePort();
+
+        public UpdateHandlerTests()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+        }
+
+        public void Dispose()
+        {
+            WebRequest.DefaultWebProxy = previousProxy;
+            owner.Dispose();
+        }
+
+        private static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        /// <summary>An update server on 127.0.0.1, reached as the proxy: it answers one request with the update file.</summary>
+        private TcpListener ServeUpdateFile(string version)
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            listener.BeginAcceptTcpClient(result =>
+            {
+                using (TcpClient client = listener.EndAcceptTcpClient(result))
+                using (NetworkStream stream = client.GetStream())
+                {
+                    StringBuilder request = new StringBuilder();
+                    while (!request.ToString().Contains("\r\n\r\n"))
+                        request.Append((char)stream.ReadByte());
+                    string body = version + "\nhttp://updates.example/setup.exe\n";
+                    byte[] response = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Length: " + body.Length + "\r\n\r\n" + body);
+                    stream.Write(response, 0, response.Length);
+                }
+            }, null);
+            return listener;
+        }
+
+        /// <summary>Runs the check and waits for its report; counts the messages shown meanwhile.</summary>
+        private static int Check(UpdateHandler handler, Action check, out EventArgs report, out bool noNewerVersion)
+        {
+            EventArgs reported = null;
+            bool noNewer = false;
+            handler.IsUpdatingChanged += (sender, e) => { if (!handler.IsUpdating) reported = e; };
+            handler.NoNewerVersionAvailable += delegate { noNewer = true; };
+            int messages = TestSupport.WhileModal(TestSupport.IsMessageBox, form => form.Close(), () =>
+            {
+                check();
+                Assert.True(handler.IsUpdating);
+                Assert.True(TestSupport.PumpUntil(() => reported != null));
+                TestSupport.PumpUntil(() => false, 300);
+            });
+            report = reported;
+            noNewerVersion = noNewer;
+            return messages;
+        }
+
+        [Fact]
+        public void VerboseCheckOfTheSameVersionSaysSo()
+        {
+            TcpListener server = ServeUpdateFile(Application.ProductVersion);
+            try
+            {
+                UpdateHandler handler = new UpdateHandler(owner);
+                int messages = Check(handler, handler.CheckForUpdateVerbosely, out EventArgs report, out bool noNewer);
+
+                Assert.True(noNewer);
+                Assert.Equal(1, messages);
+                Assert.Equal(ReportUpdateKind.NoNewVersionAvailable, ((ReportUpdateEventArgs)report).ReportKind);
+                Assert.Equal(Application.ProductVersion, handler.UpdateInfo.Version.ToString());
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Fact]
+        public void SilentCheckOfTheSameVersionSaysNothing()
+        {
+            TcpListener server = ServeUpdateFile(Application.ProductVersion);
+            try
+            {
+                UpdateHandler handler = new UpdateHandler(owner);
+                int messages = Check(handler, handler.CheckForUpdateSilently, out EventArgs report, out bool noNewer);
+
+                Assert.False(noNewer);
+                Assert.Equal(0, messages);
+                Assert.Equal(ReportUpdateKind.NoNewVersionAvailable, ((ReportUpdateEventArgs)report).ReportKind);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Fact]
+        public void UnreachableServerIsReportedAsErrorWithoutMessage()
+        {
+            UpdateHandler handler = new UpdateHandler(owner);
+            int messages = Check(handler, handler.CheckForUpdateVerbosely, out EventArgs report, out bool noNewer);
+
+            Assert.False(noNewer);
+            Assert.Equal(0, messages);
+            Assert.Equal(ReportUpdateKind.Error, ((ReportUpdateEventArgs)report).ReportKind);
+        }
+
+        [Fact]
+        public void DelayedCheckNeedsADelay()
+        {
+            UpdateHandler handler = new UpdateHandler(owner);
+            Assert.Throws<ArgumentException>(() => handler.CheckForUpdateDelayed(0));
+        }
+    }
+}
