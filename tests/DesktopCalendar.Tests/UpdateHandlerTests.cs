@@ -5,6 +5,8 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Polenter.AutoUpdate;
+using Polenter.DesktopReminder;
+using Polenter.DesktopReminder.Design.Options;
 using Polenter.DesktopReminder.Services;
 using Xunit;
 
@@ -125,6 +127,21 @@ namespace DesktopCalendar.Tests
             Assert.False(noNewer);
             Assert.Equal(0, messages);
             Assert.Equal(ReportUpdateKind.Error, ((ReportUpdateEventArgs)report).ReportKind);
+        }
+
+        [Fact]
+        public void CheckNowInOptionsClosesItsDialogWhenTheCheckEnds()
+        {
+            using (TestSupport.NewMainForm())
+            using (OptionsForm options = new OptionsForm(World.Services))
+            {
+                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+                options.Show();
+                DateTime deadline = DateTime.Now.AddSeconds(10);
+                int closedByTest = TestSupport.WhileModal(form => form is UpdateFrontDialog && DateTime.Now > deadline, form => form.Close(),
+                    TestSupport.Find<Button>(options, "buttonCheckForUpdatesNow").PerformClick);
+                Assert.Equal(0, closedByTest);
+            }
         }
 
         [Fact]
