@@ -17,6 +17,7 @@ namespace DesktopCalendar.Tests
         private readonly IWebProxy previousProxy = WebRequest.DefaultWebProxy;
         private readonly Form owner = new Form();
         private readonly int port = FreePort();
+        private TcpListener server;
 
         public UpdateHandlerTests()
         {
@@ -28,6 +29,7 @@ namespace DesktopCalendar.Tests
         {
             WebRequest.DefaultWebProxy = previousProxy;
             owner.Dispose();
+            server?.Stop();
         }
 
         private static int FreePort()
@@ -40,9 +42,9 @@ namespace DesktopCalendar.Tests
         }
 
         /// <summary>An update server on 127.0.0.1, reached as the proxy: it answers one request with the update file.</summary>
-        private TcpListener ServeUpdateFile(string version)
+        private void ServeUpdateFile(string version)
         {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+            TcpListener listener = server = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             listener.BeginAcceptTcpClient(result =>
             {
@@ -57,7 +59,6 @@ namespace DesktopCalendar.Tests
                     stream.Write(response, 0, response.Length);
                 }
             }, null);
-            return listener;
         }
 
         /// <summary>Runs the check and waits for its report; counts the messages shown meanwhile.</summary>
@@ -82,40 +83,26 @@ namespace DesktopCalendar.Tests
         [Fact]
         public void VerboseCheckOfTheSameVersionSaysSo()
         {
-            TcpListener server = ServeUpdateFile(Application.ProductVersion);
-            try
-            {
-                UpdateHandler handler = new UpdateHandler(owner);
-                int messages = Check(handler, handler.CheckForUpdateVerbosely, out EventArgs report, out bool noNewer);
+            ServeUpdateFile(Application.ProductVersion);
+            UpdateHandler handler = new UpdateHandler(owner);
+            int messages = Check(handler, handler.CheckForUpdateVerbosely, out EventArgs report, out bool noNewer);
 
-                Assert.True(noNewer);
-                Assert.Equal(1, messages);
-                Assert.Equal(ReportUpdateKind.NoNewVersionAvailable, ((ReportUpdateEventArgs)report).ReportKind);
-                Assert.Equal(Application.ProductVersion, handler.UpdateInfo.Version.ToString());
-            }
-            finally
-            {
-                server.Stop();
-            }
+            Assert.True(noNewer);
+            Assert.Equal(1, messages);
+            Assert.Equal(ReportUpdateKind.NoNewVersionAvailable, ((ReportUpdateEventArgs)report).ReportKind);
+            Assert.Equal(Application.ProductVersion, handler.UpdateInfo.Version.ToString());
         }
 
         [Fact]
         public void SilentCheckOfTheSameVersionSaysNothing()
         {
-            TcpListener server = ServeUpdateFile(Application.ProductVersion);
-            try
-            {
-                UpdateHandler handler = new UpdateHandler(owner);
-                int messages = Check(handler, handler.CheckForUpdateSilently, out EventArgs report, out bool noNewer);
+            ServeUpdateFile(Application.ProductVersion);
+            UpdateHandler handler = new UpdateHandler(owner);
+            int messages = Check(handler, handler.CheckForUpdateSilently, out EventArgs report, out bool noNewer);
 
-                Assert.False(noNewer);
-                Assert.Equal(0, messages);
-                Assert.Equal(ReportUpdateKind.NoNewVersionAvailable, ((ReportUpdateEventArgs)report).ReportKind);
-            }
-            finally
-            {
-                server.Stop();
-            }
+            Assert.False(noNewer);
+            Assert.Equal(0, messages);
+            Assert.Equal(ReportUpdateKind.NoNewVersionAvailable, ((ReportUpdateEventArgs)report).ReportKind);
         }
 
         [Fact]
