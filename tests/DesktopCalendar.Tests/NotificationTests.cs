@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Audio;
@@ -23,16 +24,22 @@ namespace DesktopCalendar.Tests
             {
                 NotificationScheduler scheduler = (NotificationScheduler)mainForm.mainController.GetAppState();
                 Task due = new Task { Description = "Due" };
+                Task alsoDue = new Task { Description = "Also due" };
                 Task done = new Task { Description = "Done", Done = true };
                 scheduler.UpdateTask(due);
+                scheduler.UpdateTask(alsoDue);
                 scheduler.UpdateTask(done);
 
                 Assert.True(scheduler.ContainsTask(due));
                 Assert.False(scheduler.ContainsTask(done));
-                TaskNotificationForm form = Assert.Single(OpenNotifications());
-                Assert.Same(due, form.Task);
+                TaskNotificationForm[] forms = OpenNotifications();
+                Assert.Equal(new[] { due, alsoDue }, forms.Select(f => f.Task));
+                Rectangle workingArea = Screen.PrimaryScreen.WorkingArea;
+                Assert.All(forms, f => Assert.True(workingArea.Contains(f.Bounds), f.Bounds + " lies outside " + workingArea));
+                Assert.Equal(new Point(forms[0].Left, forms[0].Bottom), forms[1].Location);
 
                 scheduler.RemoveTask(due);
+                scheduler.RemoveTask(alsoDue);
                 Assert.False(scheduler.ContainsTask(due));
                 Assert.Empty(OpenNotifications());
             }

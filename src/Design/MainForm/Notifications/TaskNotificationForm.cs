@@ -36,7 +36,7 @@ namespace Polenter.DesktopReminder.Design.MainForm.Notifications
             ClientSize = new Size(280, 115);
             StartPosition = FormStartPosition.Manual;
             Rectangle workingArea = Screen.PrimaryScreen.WorkingArea;
-            SetWindowPosition(workingArea.Right - Width, workingArea.Bottom - Height);
+            SetWindowPosition(workingArea.Right - Width, workingArea.Top);
         }
 
         public Task Task
