@@ -3,7 +3,7 @@
 // the default web proxy and compares its version with the running program's; LaunchUpdate downloads
 // the file that the update names to the temp folder and starts it. The update file is plain text:
 // the version on the first line, the address of the file to download on the second.
-// The update server is any HTTP server that serves that file.
+// The update server is any HTTPS server that serves that file.
 using System;
 using System.Diagnostics;
 using System.IO;

@@ -1,6 +1,9 @@
 using System;
+using System.IO;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -15,6 +18,8 @@ namespace DesktopCalendar.Tests
     public class UpdateHandlerTests : IDisposable
     {
         private readonly IWebProxy previousProxy = WebRequest.DefaultWebProxy;
+        private readonly RemoteCertificateValidationCallback previousValidation = ServicePointManager.ServerCertificateValidationCallback;
+        private readonly X509Certificate2 certificate = new X509Certificate2(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "updates.example.pfx"), "");
         private readonly Form owner = new Form();
         private readonly int port = FreePort();
         private TcpListener server;
@@ -23,11 +28,14 @@ namespace DesktopCalendar.Tests
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+            // The update server's own certificate is the only one trusted here.
+            ServicePointManager.ServerCertificateValidationCallback = (sender, cert, chain, errors) => cert.GetCertHashString() == certificate.GetCertHashString();
         }
 
         public void Dispose()
         {
             WebRequest.DefaultWebProxy = previousProxy;
+            ServicePointManager.ServerCertificateValidationCallback = previousValidation;
             owner.Dispose();
             server?.Stop();
         }
@@ -41,7 +49,24 @@ namespace DesktopCalendar.Tests
             return port;
         }
 
-        /// <summary>An update server on 127.0.0.1, reached as the proxy: it answers one request with the update file.</summary>
+        private static string ReadRequest(Stream stream)
+        {
+            StringBuilder request = new StringBuilder();
+            while (!request.ToString().Contains("\r\n\r\n"))
+                request.Append((char)stream.ReadByte());
+            return request.ToString();
+        }
+
+        private static void Write(Stream stream, string text)
+        {
+            byte[] bytes = Encoding.ASCII.GetBytes(text);
+            stream.Write(bytes, 0, bytes.Length);
+        }
+
+        /// <summary>
+        /// An update server on 127.0.0.1, reached as the proxy: it answers one request, only over TLS through
+        /// the proxy's tunnel, with the update file.
+        /// </summary>
         private void ServeUpdateFile(string version)
         {
             TcpListener listener = server = new TcpListener(IPAddress.Loopback, port);
@@ -51,12 +76,16 @@ namespace DesktopCalendar.Tests
                 using (TcpClient client = listener.EndAcceptTcpClient(result))
                 using (NetworkStream stream = client.GetStream())
                 {
-                    StringBuilder request = new StringBuilder();
-                    while (!request.ToString().Contains("\r\n\r\n"))
-                        request.Append((char)stream.ReadByte());
-                    string body = version + "\nhttp://updates.example/setup.exe\n";
-                    byte[] response = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Length: " + body.Length + "\r\n\r\n" + body);
-                    stream.Write(response, 0, response.Length);
+                    if (!ReadRequest(stream).StartsWith("CONNECT updates.example:443 "))
+                        return;
+                    Write(stream, "HTTP/1.1 200 Connection established\r\n\r\n");
+                    using (SslStream tls = new SslStream(stream))
+                    {
+                        tls.AuthenticateAsServer(certificate);
+                        ReadRequest(tls);
+                        string body = version + "\nhttps://updates.example/setup.exe\n";
+                        Write(tls, "HTTP/1.0 200 OK\r\nContent-Length: " + body.Length + "\r\n\r\n" + body);
+                    }
                 }
             }, null);
         }

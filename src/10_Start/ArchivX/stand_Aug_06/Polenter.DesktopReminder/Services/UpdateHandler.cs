@@ -8,7 +8,7 @@
 	/// Handles the runtime update to the latest version
 	/// </summary>
 	public class UpdateHandler {
-		internal const string updateUrlBase = "http://updates.example/update.";
+		internal const string updateUrlBase = "https://updates.example/update.";
 
 		public UpdateHandler(Form ownerForm) {
 			this.ownerForm = ownerForm;
