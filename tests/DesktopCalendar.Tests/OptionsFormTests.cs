@@ -54,12 +54,14 @@ namespace DesktopCalendar.Tests
                 Assert.True(autoStarter.IsConfigured());
                 Assert.True(SavedSettings().open_instance);
                 Assert.Equal("http://proxy.example:3128", SavedSettings().ProxyAddress);
+                Assert.False(SavedSettings().CheckForUpdates);
 
                 PressOk(startAtLogIn: false, useProxy: false);
                 Assert.False(autoStarter.IsConfigured());
                 AppSettings saved = SavedSettings();
                 Assert.False(saved.open_instance);
                 Assert.True(saved.al13);
+                Assert.True(saved.CheckForUpdates);
                 Assert.Equal("", saved.ProxyAddress);
             }
         }

@@ -250,7 +250,7 @@ namespace Polenter.DesktopReminder.Design.Options
             appSettings.al13 = this.checkBox1.Checked;
             appSettings.al11 = this.comboBoxLanguages.SelectedIndex;
             appSettings.open_instance = this.checkBoxOpenControlAtStart.Checked;
-            appSettings.CheckForUpdates = this.checkBoxUseProxy.Checked;
+            appSettings.CheckForUpdates = this.checkBox1.Checked;
             appSettings.ProxyAddress = this.checkBoxUseProxy.Checked ? this.textBoxProxyAddress.Text : "";
             appSettings.akp();
             try
