@@ -63,6 +63,16 @@ namespace DesktopCalendar.Tests
             Assert.Equal(CultureInfo.CurrentCulture.DateTimeFormat.GetDayName(DayOfWeek.Monday) + " " + date.AddDays(28), label.Text);
         }
 
+        [Fact]
+        public void ReminderStateKeepsCaptionAndCategoryApart()
+        {
+            Formatting.ReminderState state = new Formatting.ReminderState();
+            state.SetCaption("Dentist");
+            state.SetCategory("Health");
+            Assert.Equal("Dentist", state.GetCaption());
+            Assert.Equal("Health", state.GetCategory());
+        }
+
         private class UpdateableControl : Control, IUIUpdateable
         {
             private readonly List<string> log;

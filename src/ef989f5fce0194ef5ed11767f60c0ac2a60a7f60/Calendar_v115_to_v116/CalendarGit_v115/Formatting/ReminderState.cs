@@ -58,6 +58,8 @@ namespace Formatting
 
         private string caption;
 
+        private string category;
+
         private bool autoClose;
 
         private bool isSaved;
@@ -345,13 +347,13 @@ namespace Formatting
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        public string GetCategory() => this.caption;
+        public string GetCategory() => this.category;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
         public void SetCategory(string value)
         {
-            this.caption = value;
+            this.category = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
