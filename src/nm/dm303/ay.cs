@@ -94,7 +94,7 @@ namespace Launcher
         private static void AttachProcess(Process process)
         {
             if (process != null && process.MainWindowHandle != IntPtr.Zero)
-                OneInstanceChecker.SendMessage((int)process.MainWindowHandle, OneInstanceChecker.RestoreWindow, 0, 0);
+                OneInstanceChecker.SendMessage(process.MainWindowHandle, OneInstanceChecker.RestoreWindow, IntPtr.Zero, IntPtr.Zero);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Runtime.Remoting.Channels;
@@ -12,7 +13,7 @@ namespace Polenter.DesktopReminder.Common
         public const int RestoreWindow = 45000;
 
         [DllImport("user32.dll", EntryPoint = "SendMessage")]
-        public static extern int SendMessage(int hWnd, uint Msg, long wParam, long lParam);
+        public static extern IntPtr SendMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);
 
         private static Mutex instanceMutex;
 
