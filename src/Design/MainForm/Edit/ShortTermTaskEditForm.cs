@@ -151,12 +151,12 @@ namespace Polenter.DesktopReminder.Design.MainForm.Edit
         {
             const int lenght = 200;
             // Charakter Limit reached ---> play warning sound
-            if (description_TextBox.Text.Length >= lenght && e.Modifiers == Keys.None)
+            if (description_TextBox.Text.Length >= lenght && e.Modifiers == Keys.None && e.KeyCode != Keys.Back && e.KeyCode != Keys.Delete)
             {
                 Sound.SystemSound.AsyncPlayWarningSound();
                 description_TextBox.SelectionLength = 0;
                 description_TextBox.SelectionStart = lenght - 1;
-                e.Handled = true;
+                e.SuppressKeyPress = true;
             }
         }
 

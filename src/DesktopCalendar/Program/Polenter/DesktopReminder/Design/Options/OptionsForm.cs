@@ -268,8 +268,9 @@ namespace Polenter.DesktopReminder.Design.Options
                     }
                 }
             }
-            catch(Exception)
+            catch(Exception exception)
             {
+                MessageBox.Show(exception.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             this.soundFileEditorClock.j18();
             this.soundFileEditorWakeup.j18();
