@@ -35,6 +35,7 @@ namespace Polenter.DesktopReminder
     public static string Design_MainForm_Edit_ShortTermTaskEditForm_CopyTitle => GetString(nameof (Design_MainForm_Edit_ShortTermTaskEditForm_CopyTitle));
     public static string Design_MainForm_Edit_ShortTermTaskEditForm_copyButton_Text => GetString(nameof (Design_MainForm_Edit_ShortTermTaskEditForm_copyButton_Text));
     public static string Design_MainForm_Edit_ShortTermTaskEditForm_submitButton_Text => GetString(nameof (Design_MainForm_Edit_ShortTermTaskEditForm_submitButton_Text));
+    public static string Design_MainForm_Edit_ShortTermTaskEditForm_newTitle => GetString(nameof (Design_MainForm_Edit_ShortTermTaskEditForm_newTitle));
     public static string Design_MainForm_Edit_ShortTermTaskEditForm_editTitle => GetString(nameof (Design_MainForm_Edit_ShortTermTaskEditForm_editTitle));
     public static string Common_UI_okButton_Text => GetString(nameof (Common_UI_okButton_Text));
   }

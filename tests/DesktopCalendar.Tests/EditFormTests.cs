@@ -23,7 +23,7 @@ namespace DesktopCalendar.Tests
             {
                 form.Show();
                 Button ok = TestSupport.Find<Button>(form, "okButton");
-                Assert.Equal("Add task", form.Text);
+                Assert.Equal("New task", form.Text);
                 Assert.False(ok.Enabled);
 
                 TestSupport.Find<TextBox>(form, "description_TextBox").Text = "Renew passport";

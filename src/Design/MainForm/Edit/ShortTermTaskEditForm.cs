@@ -83,7 +83,7 @@ namespace Polenter.DesktopReminder.Design.MainForm.Edit
                 // Neuer Task
                 if (_task.State == TaskState.New)
                 {
-                    Text = Localization.Design_MainForm_Edit_ShortTermTaskEditForm_submitButton_Text;
+                    Text = Localization.Design_MainForm_Edit_ShortTermTaskEditForm_newTitle;
                     okButton.Text = Localization.Design_MainForm_Edit_ShortTermTaskEditForm_submitButton_Text;
                     ShowIcon = false;
                 }
